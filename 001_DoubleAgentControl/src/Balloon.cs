@@ -1,0 +1,421 @@
+namespace DoubleAgent.Control
+{
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Wraps an IBalloon and passes every read and write straight to it, keeping no state of its
+    /// own, so each read reflects the component's current value and no setter here checks or clamps
+    /// the value passed in.
+    /// </summary>
+    [DebuggerNonUserCode]
+    public class Balloon
+    {
+        // Fields
+        private IBalloon mInterface;
+
+        // Methods
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Balloon([In] IBalloon Interface) {
+            // The interface is stored as given, with no null check; a null here surfaces only on
+            // the first property access, as a NullReferenceException.
+            this.mInterface = Interface;
+        }
+
+        // Properties
+        [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
+        private int _BackColor {
+            // These underscore-prefixed getters are private and unused inside this class; they
+            // stay hidden from the debugger and from browsing, and expose the read-only int and
+            // bool forms of values the public properties also carry.
+            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            get {
+                int num = this.mInterface._BackColor;
+                return num;
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
+        private int _BorderColor {
+            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            get {
+                int num = this.mInterface._BorderColor;
+                return num;
+            }
+        }
+
+        [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _CharsPerLine {
+            [TypeLibFunc((short) 1089), DebuggerHidden]
+            get {
+                int num = this.mInterface._CharsPerLine;
+                return num;
+            }
+        }
+
+        [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _FontBold {
+            [TypeLibFunc((short) 1089), DebuggerHidden]
+            get {
+                bool flag = this.mInterface._FontBold;
+                return flag;
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
+        private bool _FontItalic {
+            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            get {
+                bool flag = this.mInterface._FontItalic;
+                return flag;
+            }
+        }
+
+        [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _FontStrikethru {
+            [TypeLibFunc((short) 1089), DebuggerHidden]
+            get {
+                bool flag = this.mInterface._FontStrikethru;
+                return flag;
+            }
+        }
+
+        [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _FontUnderline {
+            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            get {
+                bool flag = this.mInterface._FontUnderline;
+                return flag;
+            }
+        }
+
+        [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _NumberOfLines {
+            [TypeLibFunc((short) 1089), DebuggerHidden]
+            get {
+                int num = this.mInterface._NumberOfLines;
+                return num;
+            }
+        }
+
+        [Bindable(true)]
+        public bool AutoHide {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.AutoHide;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.AutoHide = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool AutoPace {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.AutoPace;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.AutoPace = value;
+            }
+        }
+
+        /// <summary>
+        /// BackColor, BorderColor and TextColor travel as uint here, while the hidden _BackColor,
+        /// _BorderColor and ForeColor use int, so the same bits can read as a negative int and a
+        /// large uint.
+        /// </summary>
+        [Bindable(true)]
+        public uint BackColor {
+            [TypeLibFunc((short) 20)]
+            get {
+                uint num = this.mInterface.BackColor;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.BackColor = value;
+            }
+        }
+
+        [Bindable(true)]
+        public uint BorderColor {
+            [TypeLibFunc((short) 20)]
+            get {
+                uint num = this.mInterface.BorderColor;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.BorderColor = value;
+            }
+        }
+
+        /// <summary>
+        /// CharsPerLine and NumberOfLines go to the component unchanged; any range rule on them
+        /// belongs to the component, not to this wrapper.
+        /// </summary>
+        [Bindable(true)]
+        public int CharsPerLine {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.CharsPerLine;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.CharsPerLine = value;
+            }
+        }
+
+        /// <summary>
+        /// Enabled has only a getter here, so callers can read whether the balloon is enabled but
+        /// cannot change it through this wrapper.
+        /// </summary>
+        [Bindable(true)]
+        public bool Enabled {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.Enabled;
+                return flag;
+            }
+        }
+
+        [Bindable(true)]
+        public string FontName {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.FontName;
+                return str;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontName = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool FontBold {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.FontBold;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontBold = value;
+            }
+        }
+
+        /// <summary>
+        /// FontCharSet is a short, so a caller holding an int must narrow it before assigning.
+        /// </summary>
+        [Bindable(true)]
+        public short FontCharSet {
+            [TypeLibFunc((short) 20)]
+            get {
+                short num = this.mInterface.FontCharSet;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontCharSet = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool FontItalic {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.FontItalic;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontItalic = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool FontStrikethru {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.FontStrikethru;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontStrikethru = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool FontUnderline {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.FontUnderline;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontUnderline = value;
+            }
+        }
+
+        [Bindable(true)]
+        public int FontSize {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.FontSize;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.FontSize = value;
+            }
+        }
+
+        /// <summary>
+        /// ForeColor is public but hidden from the debugger, carries a different TypeLibFunc flag
+        /// value from the bindable properties, and is read-only.
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
+        public int ForeColor {
+            [DebuggerHidden, TypeLibFunc((short) 1088)]
+            get {
+                int num = this.mInterface.ForeColor;
+                return num;
+            }
+        }
+
+        [Bindable(true)]
+        public int NumberOfLines {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.NumberOfLines;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.NumberOfLines = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool NoAppend {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.NoAppend;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.NoAppend = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool ShowPartialLines {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.ShowPartialLines;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.ShowPartialLines = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool SizeToText {
+            [TypeLibFunc((short) 20)]
+            get {
+                bool flag = this.mInterface.SizeToText;
+                return flag;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.SizeToText = value;
+            }
+        }
+
+        [Bindable(true)]
+        public int Style {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.Style;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.Style = value;
+            }
+        }
+
+        [Bindable(true)]
+        public uint TextColor {
+            [TypeLibFunc((short) 20)]
+            get {
+                uint num = this.mInterface.TextColor;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.TextColor = value;
+            }
+        }
+
+        [Bindable(true)]
+        public bool Visible {
+            // Visible carries TypeLibFunc flag value 52 rather than the 20 on the other bindable
+            // properties; keep that value if the property is edited.
+            [TypeLibFunc((short) 52)]
+            get {
+                bool flag = this.mInterface.Visible;
+                return flag;
+            }
+            [TypeLibFunc((short) 52)]
+            [param: In]
+            set {
+                this.mInterface.Visible = value;
+            }
+        }
+
+        [Browsable(false), EditorBrowsable(EditorBrowsableState.Never)]
+        public IBalloon Interface {
+            // The raw interface is returned so callers can reach members this wrapper does not
+            // expose; it is the same reference passed to the constructor.
+            [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
+            get {
+                IBalloon balloon = this.mInterface;
+                return balloon;
+            }
+        }
+    }
+}

@@ -1,0 +1,111 @@
+namespace DoubleAgent.Control
+{
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Read-only view of a speech recognition engine, forwarding every read to the component.
+    /// </summary>
+    [DebuggerNonUserCode]
+    public class SREngine
+    {
+        // Fields
+        private ISREngine mInterface;
+
+        // Methods
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public SREngine([In] ISREngine Interface) {
+            this.mInterface = Interface;
+        }
+
+        public virtual void GetVersion(out short MajorVersion, out short MinorVersion) {
+            this.mInterface.GetVersion(out MajorVersion, out MinorVersion);
+        }
+
+        /// <summary>
+        /// SpecialName makes this the accessor of an indexed LanguageNames property. It casts to
+        /// Native.IDaCtlSREngine, which the wrapped object must implement, and returns the
+        /// component's array as it comes.
+        /// </summary>
+        [TypeLibFunc((short) 20), SpecialName]
+        public string[] get_LanguageNames([In] bool EnglishNames=true) {
+            string[] textArray = ((Native.IDaCtlSREngine) this.mInterface).get_LanguageNames(EnglishNames);
+            return textArray;
+        }
+
+        // Properties
+        [Bindable(true)]
+        public int LanguageID {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.LanguageID;
+                return num;
+            }
+        }
+
+        /// <summary>
+        /// Returns the array from the component directly, so the wrapper adds no copy of its own.
+        /// </summary>
+        [Bindable(true)]
+        public int[] LanguageIDs {
+            [TypeLibFunc((short) 20)]
+            get {
+                int[] numArray = this.mInterface.LanguageIDs;
+                return numArray;
+            }
+        }
+
+        /// <summary>
+        /// The indexer is exposed as LanguageName and needs the same Native.IDaCtlSREngine cast; it
+        /// defaults to the English form.
+        /// </summary>
+        [IndexerName("LanguageName"), Bindable(true)]
+        public string this[[In] bool EnglishName=true] {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = ((Native.IDaCtlSREngine) this.mInterface)[EnglishName];
+                return str;
+            }
+        }
+
+        [Bindable(true)]
+        public string DisplayName {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.DisplayName;
+                return str;
+            }
+        }
+
+        [Bindable(true)]
+        public string Manufacturer {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.Manufacturer;
+                return str;
+            }
+        }
+
+        [Bindable(true)]
+        public string SRModeID {
+            // SRModeID carries flag value 52 unlike the other bindable properties.
+            [TypeLibFunc((short) 52)]
+            get {
+                string str = this.mInterface.SRModeID;
+                return str;
+            }
+        }
+
+        [Browsable(false), EditorBrowsable(EditorBrowsableState.Never)]
+        public ISREngine Interface {
+            [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
+            get {
+                ISREngine engine = this.mInterface;
+                return engine;
+            }
+        }
+    }
+}

@@ -1,0 +1,222 @@
+namespace DoubleAgent.Control
+{
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Wraps ITTSPrivate, which adds writable Init* values and registry or file initialisation on
+    /// top of the read-only engine values.
+    /// </summary>
+    [DebuggerNonUserCode]
+    public class TTSPrivate
+    {
+        // Fields
+        private ITTSPrivate mInterface;
+
+        // Methods
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public TTSPrivate([In] ITTSPrivate Interface) {
+            this.mInterface = Interface;
+        }
+
+        /// <summary>
+        /// Returns the component's success flag unchanged; the wrapper throws nothing on false, so
+        /// callers must check the result.
+        /// </summary>
+        public virtual bool InitFromRegistry([In] string RegistryPath, [In] string VoiceId) {
+            bool flag = this.mInterface.InitFromRegistry(RegistryPath, VoiceId);
+            return flag;
+        }
+
+        public virtual void GetVersion(out short MajorVersion, out short MinorVersion) {
+            this.mInterface.GetVersion(out MajorVersion, out MinorVersion);
+        }
+
+        /// <summary>
+        /// These get_ and set_ methods are marked SpecialName so they act as the accessors of
+        /// indexed properties keyed by a string, as COM exposes them; renaming them changes how
+        /// those properties bind.
+        /// </summary>
+        [SpecialName, TypeLibFunc((short) 20)]
+        public string get_InitAttribute([In] string AttributeName) {
+            string str = this.mInterface.get_InitAttribute(AttributeName);
+            return str;
+        }
+
+        [TypeLibFunc((short) 20), SpecialName]
+        public string get_InitFilePath([In] string FileId) {
+            string str = this.mInterface.get_InitFilePath(FileId);
+            return str;
+        }
+
+        [SpecialName, TypeLibFunc((short) 20)]
+        public string get_InitString([In] string ValuePath) {
+            string str = this.mInterface.get_InitString(ValuePath);
+            return str;
+        }
+
+        /// <summary>
+        /// The setters forward both strings unchanged, so any check on the names or values belongs
+        /// to the component.
+        /// </summary>
+        [SpecialName, TypeLibFunc((short) 20)]
+        public void set_InitAttribute([In] string AttributeName, [In] string AttributeValue) {
+            this.mInterface.set_InitAttribute(AttributeName, AttributeValue);
+        }
+
+        [SpecialName, TypeLibFunc((short) 20)]
+        public void set_InitString([In] string ValuePath, [In] string StringValue) {
+            this.mInterface.set_InitString(ValuePath, StringValue);
+        }
+
+        [TypeLibFunc((short) 20), SpecialName]
+        public void set_InitFilePath([In] string FileId, [In] string FilePath) {
+            this.mInterface.set_InitFilePath(FileId, FilePath);
+        }
+
+        // Properties
+        [Bindable(true)]
+        public string DisplayName {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.DisplayName;
+                return str;
+            }
+        }
+
+        [Bindable(true)]
+        public SpeechGenderType Gender {
+            [TypeLibFunc((short) 20)]
+            get {
+                SpeechGenderType type = this.mInterface.Gender;
+                return type;
+            }
+        }
+
+        [Bindable(true)]
+        public int LanguageID {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.LanguageID;
+                return num;
+            }
+        }
+
+        /// <summary>
+        /// This indexer casts to Native.IDaCtlTTSPrivate, so the wrapped object must also implement
+        /// that interface or the cast throws InvalidCastException; EnglishName defaults to true.
+        /// </summary>
+        [IndexerName("LanguageName"), Bindable(true)]
+        public string this[[In] bool EnglishName=true] {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = ((Native.IDaCtlTTSPrivate) this.mInterface)[EnglishName];
+                return str;
+            }
+        }
+
+        /// <summary>
+        /// The Init* properties are writable, while the matching DisplayName, Gender, LanguageID
+        /// and Manufacturer are read-only.
+        /// </summary>
+        [Bindable(true)]
+        public string InitDisplayName {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.InitDisplayName;
+                return str;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.InitDisplayName = value;
+            }
+        }
+
+        [Bindable(true)]
+        public SpeechGenderType InitGender {
+            [TypeLibFunc((short) 20)]
+            get {
+                SpeechGenderType type = this.mInterface.InitGender;
+                return type;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.InitGender = value;
+            }
+        }
+
+        [Bindable(true)]
+        public int InitLanguageID {
+            [TypeLibFunc((short) 20)]
+            get {
+                int num = this.mInterface.InitLanguageID;
+                return num;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.InitLanguageID = value;
+            }
+        }
+
+        [Bindable(true)]
+        public string InitManufacturer {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.InitManufacturer;
+                return str;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.InitManufacturer = value;
+            }
+        }
+
+        [Bindable(true)]
+        public string InitVersion {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.InitVersion;
+                return str;
+            }
+            [TypeLibFunc((short) 20)]
+            [param: In]
+            set {
+                this.mInterface.InitVersion = value;
+            }
+        }
+
+        [Bindable(true)]
+        public string Manufacturer {
+            [TypeLibFunc((short) 20)]
+            get {
+                string str = this.mInterface.Manufacturer;
+                return str;
+            }
+        }
+
+        [Bindable(true)]
+        public string TTSModeID {
+            [TypeLibFunc((short) 52)]
+            get {
+                string str = this.mInterface.TTSModeID;
+                return str;
+            }
+        }
+
+        [Browsable(false), EditorBrowsable(EditorBrowsableState.Never)]
+        public ITTSPrivate Interface {
+            [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
+            get {
+                ITTSPrivate engine = this.mInterface;
+                return engine;
+            }
+        }
+    }
+}
