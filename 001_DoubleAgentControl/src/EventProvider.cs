@@ -32,9 +32,9 @@ namespace DoubleAgent.Control
         /// </summary>
         ArrayList mEventSinkHelpers;
         /// <summary>
-        /// Obtained lazily by Init and released with Marshal.ReleaseComObject when the last sink is
-        /// removed. It is set to null in the same step, so it is never called through after that
-        /// release.
+        /// Obtained lazily by Init and released when the last sink is removed, through
+        /// Marshal.ReleaseComObject if it is a COM object. It is set to null in the same step, so
+        /// it is never called through after that release.
         /// </summary>
         IConnectionPoint mConnectionPoint;
 
@@ -152,7 +152,7 @@ namespace DoubleAgent.Control
                                 {
                                     // Drops this wrapper's reference to the connection point. The
                                     // field is cleared next so nothing calls through it again.
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     // Clearing the list as well keeps both fields null together,
                                     // so the next add runs Init and the next remove returns at
@@ -226,7 +226,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -295,7 +295,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -364,7 +364,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -433,7 +433,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -502,7 +502,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -569,7 +569,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -637,7 +637,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -705,7 +705,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -774,7 +774,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -842,7 +842,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -911,7 +911,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -979,7 +979,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1047,7 +1047,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1115,7 +1115,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1183,7 +1183,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1251,7 +1251,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1318,7 +1318,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1386,7 +1386,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1454,7 +1454,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1522,7 +1522,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1590,7 +1590,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1658,7 +1658,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1726,7 +1726,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1794,7 +1794,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1862,7 +1862,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1930,7 +1930,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -1998,7 +1998,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }
@@ -2067,7 +2067,7 @@ namespace DoubleAgent.Control
 
                                 if (count <= 1)
                                 {
-                                    Marshal.ReleaseComObject(mConnectionPoint);
+                                    if (Marshal.IsComObject(mConnectionPoint)) Marshal.ReleaseComObject(mConnectionPoint);
                                     mConnectionPoint = null;
                                     mEventSinkHelpers = null;
                                 }

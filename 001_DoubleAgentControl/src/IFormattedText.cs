@@ -1,0 +1,9 @@
+namespace DoubleAgent.Control
+{
+    /// <summary>
+    /// Formatted text that a character speaks or thinks, handed to the speech events.
+    /// </summary>
+    public interface IFormattedText
+    {
+    }
+}
