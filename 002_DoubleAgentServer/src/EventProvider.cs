@@ -135,7 +135,7 @@ namespace DoubleAgent.Server
 								// Drops the wrapper's reference now rather than at garbage
 								// collection; nulling both fields makes the next add_ call Init
 								// again.
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -197,7 +197,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -257,7 +257,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -317,7 +317,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -377,7 +377,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -437,7 +437,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -497,7 +497,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -557,7 +557,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -617,7 +617,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -677,7 +677,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -737,7 +737,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -797,7 +797,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -857,7 +857,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -917,7 +917,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -977,7 +977,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1037,7 +1037,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1097,7 +1097,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1157,7 +1157,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1217,7 +1217,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1277,7 +1277,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1337,7 +1337,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1397,7 +1397,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1457,7 +1457,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
@@ -1518,7 +1518,7 @@ namespace DoubleAgent.Server
 							this.ConnectionPoint.Unadvise(helper.Cookie);
 							if (numEventSinkHelpers == 1) 
 							{
-								Marshal.ReleaseComObject(this.ConnectionPoint);
+								if (Marshal.IsComObject(this.ConnectionPoint)) Marshal.ReleaseComObject(this.ConnectionPoint);
 								this.ConnectionPoint = null;
 								this.EventSinkHelpers = null;
 							}
