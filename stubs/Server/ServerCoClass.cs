@@ -82,17 +82,15 @@ namespace DoubleAgent.Server.Native
             }
             CharacterID = ++mLastCharacterID;
             RequestID = ++mLastRequestID;
-            mCharacters.Add(CharacterID, new StubCharacter(path));
+            mCharacters.Add(CharacterID, new StubCharacter());
             Raise("RequestStart", RequestID);
             Raise("RequestComplete", RequestID, 0);
         }
 
         public void Unload(int CharacterID)
         {
-            if (!mCharacters.Remove(CharacterID))
-            {
-                throw new ArgumentException("No character " + CharacterID + " is loaded");
-            }
+            Loaded(CharacterID);
+            mCharacters.Remove(CharacterID);
         }
 
         public IDaSvrCharacter this[int CharacterID]

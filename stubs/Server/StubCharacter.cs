@@ -3,11 +3,5 @@ namespace DoubleAgent.Server.Native
 {
     internal sealed class StubCharacter : IDaSvrCharacter
     {
-        public StubCharacter(string filePath)
-        {
-            FilePath = filePath;
-        }
-
-        public string FilePath { get; }
     }
 }
