@@ -6,6 +6,7 @@ namespace DoubleAgent.Tests
     using System.Reflection;
     using DoubleAgent.Control;
     using DoubleAgent.Control.Stubs;
+    using DoubleAgent.Stubs;
     using Xunit;
 
     public class ControlTests
@@ -174,6 +175,24 @@ namespace DoubleAgent.Tests
 
             Assert.Equal(new[] { "Genie" }, shown);
             Assert.Equal(0, control.ConnectionPoint.Count);
+        }
+
+        [Fact]
+        public void AnUndisposedProviderIsReleasedByItsFinalizer()
+        {
+            ConnectionPoint connectionPoint = AdviseAndDropAControl();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+            Assert.Equal(0, connectionPoint.Count);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static ConnectionPoint AdviseAndDropAControl()
+        {
+            var control = new StubControl();
+            control.Show += (id, cause) => { };
+            Assert.Equal(1, control.ConnectionPoint.Count);
+            return control.ConnectionPoint;
         }
     }
 }

@@ -180,10 +180,10 @@ namespace DoubleAgent.Control
         }
 
         /// <summary>
-        /// The cleanup a finalizer does, called by Dispose: unadvises every sink still held and
-        /// releases the connection point, under the same lock as the add and remove accessors.
+        /// Unadvises every sink still held and releases the connection point, under the same lock
+        /// as the add and remove accessors; Dispose runs it too.
         /// </summary>
-        void Finalize()
+        ~EventProvider()
         {
             Monitor.Enter(this);
             try

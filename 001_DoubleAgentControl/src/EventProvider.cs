@@ -2084,13 +2084,13 @@ namespace DoubleAgent.Control
         }
 
         /// <summary>
-        /// Calls Finalize directly, then tells the GC that finalization is no longer needed.
+        /// Calls Finalize by reflection, then tells the GC that finalization is no longer needed.
         /// SuppressFinalize comes second, so if the Finalize call throws, the object is still left
         /// for finalization.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
