@@ -18,15 +18,16 @@ namespace DoubleAgent.Example
 
             IDaSvrCharacterFiles files = server.CharacterFiles.Interface;
             files.SearchPath = folder;
-            Console.WriteLine("Character files in {0}: {1}", folder, string.Join(", ", files.FilePaths));
-            if (files.FilePaths.Length == 0)
+            string[] paths = files.FilePaths;
+            Console.WriteLine("Character files in {0}: {1}", folder, string.Join(", ", paths));
+            if (paths.Length == 0)
             {
                 return;
             }
 
             int characterID, requestID;
-            server.Load(files.FilePaths[0], out characterID, out requestID);
-            Console.WriteLine("Loaded {0} as character {1} (request {2})", files.FilePaths[0], characterID, requestID);
+            server.Load(paths[0], out characterID, out requestID);
+            Console.WriteLine("Loaded {0} as character {1} (request {2})", paths[0], characterID, requestID);
             foreach (ITTSEngine voice in server.FindCharacterTTSEngines(characterID, 0x0409).Interface)
             {
                 Console.WriteLine("Voice: {0} ({1}, {2})", voice.DisplayName, voice.Gender, voice[true]);
