@@ -32,7 +32,7 @@ namespace DoubleAgent.Control.Stubs
 
         public string this[bool EnglishName]
         {
-            get { return get_LanguageNames(EnglishName)[0]; }
+            get { return Languages.Name(LanguageID, EnglishName); }
         }
 
         public void GetVersion(out short MajorVersion, out short MinorVersion)
