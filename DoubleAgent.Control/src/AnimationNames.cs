@@ -29,8 +29,7 @@ namespace DoubleAgent.Control
         /// whatever the component yields.
         /// </summary>
         public virtual IEnumerator GetEnumerator() {
-            IEnumerator enumerator = this.mInterface.GetEnumerator();
-            return enumerator;
+            return this.mInterface.GetEnumerator();
         }
 
         // Properties
@@ -38,8 +37,7 @@ namespace DoubleAgent.Control
         public IAnimationNames Interface {
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                IAnimationNames names = this.mInterface;
-                return names;
+                return this.mInterface;
             }
         }
     }

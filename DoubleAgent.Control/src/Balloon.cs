@@ -33,8 +33,7 @@ namespace DoubleAgent.Control
             // bool forms of values the public properties also carry.
             [DebuggerHidden, TypeLibFunc((short) 1089)]
             get {
-                int num = this.mInterface._BackColor;
-                return num;
+                return this.mInterface._BackColor;
             }
         }
 
@@ -42,8 +41,7 @@ namespace DoubleAgent.Control
         private int _BorderColor {
             [DebuggerHidden, TypeLibFunc((short) 1089)]
             get {
-                int num = this.mInterface._BorderColor;
-                return num;
+                return this.mInterface._BorderColor;
             }
         }
 
@@ -51,8 +49,7 @@ namespace DoubleAgent.Control
         private int _CharsPerLine {
             [TypeLibFunc((short) 1089), DebuggerHidden]
             get {
-                int num = this.mInterface._CharsPerLine;
-                return num;
+                return this.mInterface._CharsPerLine;
             }
         }
 
@@ -60,8 +57,7 @@ namespace DoubleAgent.Control
         private bool _FontBold {
             [TypeLibFunc((short) 1089), DebuggerHidden]
             get {
-                bool flag = this.mInterface._FontBold;
-                return flag;
+                return this.mInterface._FontBold;
             }
         }
 
@@ -69,8 +65,7 @@ namespace DoubleAgent.Control
         private bool _FontItalic {
             [DebuggerHidden, TypeLibFunc((short) 1089)]
             get {
-                bool flag = this.mInterface._FontItalic;
-                return flag;
+                return this.mInterface._FontItalic;
             }
         }
 
@@ -78,8 +73,7 @@ namespace DoubleAgent.Control
         private bool _FontStrikethru {
             [TypeLibFunc((short) 1089), DebuggerHidden]
             get {
-                bool flag = this.mInterface._FontStrikethru;
-                return flag;
+                return this.mInterface._FontStrikethru;
             }
         }
 
@@ -87,8 +81,7 @@ namespace DoubleAgent.Control
         private bool _FontUnderline {
             [DebuggerHidden, TypeLibFunc((short) 1089)]
             get {
-                bool flag = this.mInterface._FontUnderline;
-                return flag;
+                return this.mInterface._FontUnderline;
             }
         }
 
@@ -96,8 +89,7 @@ namespace DoubleAgent.Control
         private int _NumberOfLines {
             [TypeLibFunc((short) 1089), DebuggerHidden]
             get {
-                int num = this.mInterface._NumberOfLines;
-                return num;
+                return this.mInterface._NumberOfLines;
             }
         }
 
@@ -105,8 +97,7 @@ namespace DoubleAgent.Control
         public bool AutoHide {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.AutoHide;
-                return flag;
+                return this.mInterface.AutoHide;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -119,8 +110,7 @@ namespace DoubleAgent.Control
         public bool AutoPace {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.AutoPace;
-                return flag;
+                return this.mInterface.AutoPace;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -138,8 +128,7 @@ namespace DoubleAgent.Control
         public uint BackColor {
             [TypeLibFunc((short) 20)]
             get {
-                uint num = this.mInterface.BackColor;
-                return num;
+                return this.mInterface.BackColor;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -152,8 +141,7 @@ namespace DoubleAgent.Control
         public uint BorderColor {
             [TypeLibFunc((short) 20)]
             get {
-                uint num = this.mInterface.BorderColor;
-                return num;
+                return this.mInterface.BorderColor;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -170,8 +158,7 @@ namespace DoubleAgent.Control
         public int CharsPerLine {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.CharsPerLine;
-                return num;
+                return this.mInterface.CharsPerLine;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -188,8 +175,7 @@ namespace DoubleAgent.Control
         public bool Enabled {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.Enabled;
-                return flag;
+                return this.mInterface.Enabled;
             }
         }
 
@@ -197,8 +183,7 @@ namespace DoubleAgent.Control
         public string FontName {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.FontName;
-                return str;
+                return this.mInterface.FontName;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -211,8 +196,7 @@ namespace DoubleAgent.Control
         public bool FontBold {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.FontBold;
-                return flag;
+                return this.mInterface.FontBold;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -228,8 +212,7 @@ namespace DoubleAgent.Control
         public short FontCharSet {
             [TypeLibFunc((short) 20)]
             get {
-                short num = this.mInterface.FontCharSet;
-                return num;
+                return this.mInterface.FontCharSet;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -242,8 +225,7 @@ namespace DoubleAgent.Control
         public bool FontItalic {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.FontItalic;
-                return flag;
+                return this.mInterface.FontItalic;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -256,8 +238,7 @@ namespace DoubleAgent.Control
         public bool FontStrikethru {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.FontStrikethru;
-                return flag;
+                return this.mInterface.FontStrikethru;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -270,8 +251,7 @@ namespace DoubleAgent.Control
         public bool FontUnderline {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.FontUnderline;
-                return flag;
+                return this.mInterface.FontUnderline;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -284,8 +264,7 @@ namespace DoubleAgent.Control
         public int FontSize {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.FontSize;
-                return num;
+                return this.mInterface.FontSize;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -302,8 +281,7 @@ namespace DoubleAgent.Control
         public int ForeColor {
             [DebuggerHidden, TypeLibFunc((short) 1088)]
             get {
-                int num = this.mInterface.ForeColor;
-                return num;
+                return this.mInterface.ForeColor;
             }
         }
 
@@ -311,8 +289,7 @@ namespace DoubleAgent.Control
         public int NumberOfLines {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.NumberOfLines;
-                return num;
+                return this.mInterface.NumberOfLines;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -325,8 +302,7 @@ namespace DoubleAgent.Control
         public bool NoAppend {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.NoAppend;
-                return flag;
+                return this.mInterface.NoAppend;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -339,8 +315,7 @@ namespace DoubleAgent.Control
         public bool ShowPartialLines {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.ShowPartialLines;
-                return flag;
+                return this.mInterface.ShowPartialLines;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -353,8 +328,7 @@ namespace DoubleAgent.Control
         public bool SizeToText {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.SizeToText;
-                return flag;
+                return this.mInterface.SizeToText;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -367,8 +341,7 @@ namespace DoubleAgent.Control
         public int Style {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.Style;
-                return num;
+                return this.mInterface.Style;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -381,8 +354,7 @@ namespace DoubleAgent.Control
         public uint TextColor {
             [TypeLibFunc((short) 20)]
             get {
-                uint num = this.mInterface.TextColor;
-                return num;
+                return this.mInterface.TextColor;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -397,8 +369,7 @@ namespace DoubleAgent.Control
             // properties; keep that value if the property is edited.
             [TypeLibFunc((short) 52)]
             get {
-                bool flag = this.mInterface.Visible;
-                return flag;
+                return this.mInterface.Visible;
             }
             [TypeLibFunc((short) 52)]
             [param: In]
@@ -413,8 +384,7 @@ namespace DoubleAgent.Control
             // expose; it is the same reference passed to the constructor.
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                IBalloon balloon = this.mInterface;
-                return balloon;
+                return this.mInterface;
             }
         }
     }

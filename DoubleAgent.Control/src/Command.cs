@@ -31,8 +31,7 @@ namespace DoubleAgent.Control
             // keep them as they are when editing.
             [TypeLibFunc((short) 52)]
             get {
-                string str = this.mInterface.Caption;
-                return str;
+                return this.mInterface.Caption;
             }
             [TypeLibFunc((short) 52)]
             [param: In]
@@ -48,8 +47,7 @@ namespace DoubleAgent.Control
         public string Name {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.Name;
-                return str;
+                return this.mInterface.Name;
             }
         }
 
@@ -57,8 +55,7 @@ namespace DoubleAgent.Control
         public bool Visible {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.Visible;
-                return flag;
+                return this.mInterface.Visible;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -71,8 +68,7 @@ namespace DoubleAgent.Control
         public bool Enabled {
             [TypeLibFunc((short) 20)]
             get {
-                bool flag = this.mInterface.Enabled;
-                return flag;
+                return this.mInterface.Enabled;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -85,8 +81,7 @@ namespace DoubleAgent.Control
         public string VoiceCaption {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.VoiceCaption;
-                return str;
+                return this.mInterface.VoiceCaption;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -99,8 +94,7 @@ namespace DoubleAgent.Control
         public string VoiceGrammar {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.VoiceGrammar;
-                return str;
+                return this.mInterface.VoiceGrammar;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -116,8 +110,7 @@ namespace DoubleAgent.Control
         public int ConfidenceThreshold {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.ConfidenceThreshold;
-                return num;
+                return this.mInterface.ConfidenceThreshold;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -130,8 +123,7 @@ namespace DoubleAgent.Control
         public string ConfidenceText {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.ConfidenceText;
-                return str;
+                return this.mInterface.ConfidenceText;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -148,8 +140,7 @@ namespace DoubleAgent.Control
         public int Confidence {
             [TypeLibFunc((short) 1088), DebuggerHidden]
             get {
-                int num = this.mInterface.Confidence;
-                return num;
+                return this.mInterface.Confidence;
             }
             [TypeLibFunc((short) 1088), DebuggerHidden]
             [param: In]
@@ -162,8 +153,7 @@ namespace DoubleAgent.Control
         public int HelpContextID {
             [TypeLibFunc((short) 1088), DebuggerHidden]
             get {
-                int num = this.mInterface.HelpContextID;
-                return num;
+                return this.mInterface.HelpContextID;
             }
             [TypeLibFunc((short) 1088), DebuggerHidden]
             [param: In]
@@ -176,8 +166,7 @@ namespace DoubleAgent.Control
         public string Voice {
             [TypeLibFunc((short) 1088), DebuggerHidden]
             get {
-                string str = this.mInterface.Voice;
-                return str;
+                return this.mInterface.Voice;
             }
             [DebuggerHidden, TypeLibFunc((short) 1088)]
             [param: In]
@@ -190,8 +179,7 @@ namespace DoubleAgent.Control
         public ICommand Interface {
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                ICommand command = this.mInterface;
-                return command;
+                return this.mInterface;
             }
         }
     }

@@ -32,8 +32,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [TypeLibFunc((short) 20), SpecialName]
         public string[] get_LanguageNames([In] bool EnglishNames=true) {
-            string[] textArray = ((Native.IDaCtlSREngine) this.mInterface).get_LanguageNames(EnglishNames);
-            return textArray;
+            return ((Native.IDaCtlSREngine) this.mInterface).get_LanguageNames(EnglishNames);
         }
 
         // Properties
@@ -41,8 +40,7 @@ namespace DoubleAgent.Control
         public int LanguageID {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.LanguageID;
-                return num;
+                return this.mInterface.LanguageID;
             }
         }
 
@@ -53,8 +51,7 @@ namespace DoubleAgent.Control
         public int[] LanguageIDs {
             [TypeLibFunc((short) 20)]
             get {
-                int[] numArray = this.mInterface.LanguageIDs;
-                return numArray;
+                return this.mInterface.LanguageIDs;
             }
         }
 
@@ -66,8 +63,7 @@ namespace DoubleAgent.Control
         public string this[[In] bool EnglishName=true] {
             [TypeLibFunc((short) 20)]
             get {
-                string str = ((Native.IDaCtlSREngine) this.mInterface)[EnglishName];
-                return str;
+                return ((Native.IDaCtlSREngine) this.mInterface)[EnglishName];
             }
         }
 
@@ -75,8 +71,7 @@ namespace DoubleAgent.Control
         public string DisplayName {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.DisplayName;
-                return str;
+                return this.mInterface.DisplayName;
             }
         }
 
@@ -84,8 +79,7 @@ namespace DoubleAgent.Control
         public string Manufacturer {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.Manufacturer;
-                return str;
+                return this.mInterface.Manufacturer;
             }
         }
 
@@ -94,8 +88,7 @@ namespace DoubleAgent.Control
             // SRModeID carries flag value 52 unlike the other bindable properties.
             [TypeLibFunc((short) 52)]
             get {
-                string str = this.mInterface.SRModeID;
-                return str;
+                return this.mInterface.SRModeID;
             }
         }
 
@@ -103,8 +96,7 @@ namespace DoubleAgent.Control
         public ISREngine Interface {
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                ISREngine engine = this.mInterface;
-                return engine;
+                return this.mInterface;
             }
         }
     }

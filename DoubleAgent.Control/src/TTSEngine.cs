@@ -35,8 +35,7 @@ namespace DoubleAgent.Control
         public string DisplayName {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.DisplayName;
-                return str;
+                return this.mInterface.DisplayName;
             }
         }
 
@@ -44,8 +43,7 @@ namespace DoubleAgent.Control
         public SpeechGenderType Gender {
             [TypeLibFunc((short) 20)]
             get {
-                SpeechGenderType type = this.mInterface.Gender;
-                return type;
+                return this.mInterface.Gender;
             }
         }
 
@@ -53,8 +51,7 @@ namespace DoubleAgent.Control
         public int LanguageID {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.LanguageID;
-                return num;
+                return this.mInterface.LanguageID;
             }
         }
 
@@ -67,8 +64,7 @@ namespace DoubleAgent.Control
         public string this[[In] bool EnglishName=true] {
             [TypeLibFunc((short) 20)]
             get {
-                string str = ((Native.IDaCtlTTSEngine) this.mInterface)[EnglishName];
-                return str;
+                return ((Native.IDaCtlTTSEngine) this.mInterface)[EnglishName];
             }
         }
 
@@ -76,8 +72,7 @@ namespace DoubleAgent.Control
         public string Manufacturer {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.Manufacturer;
-                return str;
+                return this.mInterface.Manufacturer;
             }
         }
 
@@ -86,8 +81,7 @@ namespace DoubleAgent.Control
             // TTSModeID carries flag value 52 unlike its siblings.
             [TypeLibFunc((short) 52)]
             get {
-                string str = this.mInterface.TTSModeID;
-                return str;
+                return this.mInterface.TTSModeID;
             }
         }
 
@@ -95,8 +89,7 @@ namespace DoubleAgent.Control
         public ITTSEngine Interface {
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                ITTSEngine engine = this.mInterface;
-                return engine;
+                return this.mInterface;
             }
         }
     }

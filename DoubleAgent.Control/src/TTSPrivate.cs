@@ -27,8 +27,7 @@ namespace DoubleAgent.Control
         /// callers must check the result.
         /// </summary>
         public virtual bool InitFromRegistry([In] string RegistryPath, [In] string VoiceId) {
-            bool flag = this.mInterface.InitFromRegistry(RegistryPath, VoiceId);
-            return flag;
+            return this.mInterface.InitFromRegistry(RegistryPath, VoiceId);
         }
 
         public virtual void GetVersion(out short MajorVersion, out short MinorVersion) {
@@ -42,20 +41,17 @@ namespace DoubleAgent.Control
         /// </summary>
         [SpecialName, TypeLibFunc((short) 20)]
         public string get_InitAttribute([In] string AttributeName) {
-            string str = this.mInterface.get_InitAttribute(AttributeName);
-            return str;
+            return this.mInterface.get_InitAttribute(AttributeName);
         }
 
         [TypeLibFunc((short) 20), SpecialName]
         public string get_InitFilePath([In] string FileId) {
-            string str = this.mInterface.get_InitFilePath(FileId);
-            return str;
+            return this.mInterface.get_InitFilePath(FileId);
         }
 
         [SpecialName, TypeLibFunc((short) 20)]
         public string get_InitString([In] string ValuePath) {
-            string str = this.mInterface.get_InitString(ValuePath);
-            return str;
+            return this.mInterface.get_InitString(ValuePath);
         }
 
         /// <summary>
@@ -82,8 +78,7 @@ namespace DoubleAgent.Control
         public string DisplayName {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.DisplayName;
-                return str;
+                return this.mInterface.DisplayName;
             }
         }
 
@@ -91,8 +86,7 @@ namespace DoubleAgent.Control
         public SpeechGenderType Gender {
             [TypeLibFunc((short) 20)]
             get {
-                SpeechGenderType type = this.mInterface.Gender;
-                return type;
+                return this.mInterface.Gender;
             }
         }
 
@@ -100,8 +94,7 @@ namespace DoubleAgent.Control
         public int LanguageID {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.LanguageID;
-                return num;
+                return this.mInterface.LanguageID;
             }
         }
 
@@ -113,8 +106,7 @@ namespace DoubleAgent.Control
         public string this[[In] bool EnglishName=true] {
             [TypeLibFunc((short) 20)]
             get {
-                string str = ((Native.IDaCtlTTSPrivate) this.mInterface)[EnglishName];
-                return str;
+                return ((Native.IDaCtlTTSPrivate) this.mInterface)[EnglishName];
             }
         }
 
@@ -126,8 +118,7 @@ namespace DoubleAgent.Control
         public string InitDisplayName {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.InitDisplayName;
-                return str;
+                return this.mInterface.InitDisplayName;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -140,8 +131,7 @@ namespace DoubleAgent.Control
         public SpeechGenderType InitGender {
             [TypeLibFunc((short) 20)]
             get {
-                SpeechGenderType type = this.mInterface.InitGender;
-                return type;
+                return this.mInterface.InitGender;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -154,8 +144,7 @@ namespace DoubleAgent.Control
         public int InitLanguageID {
             [TypeLibFunc((short) 20)]
             get {
-                int num = this.mInterface.InitLanguageID;
-                return num;
+                return this.mInterface.InitLanguageID;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -168,8 +157,7 @@ namespace DoubleAgent.Control
         public string InitManufacturer {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.InitManufacturer;
-                return str;
+                return this.mInterface.InitManufacturer;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -182,8 +170,7 @@ namespace DoubleAgent.Control
         public string InitVersion {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.InitVersion;
-                return str;
+                return this.mInterface.InitVersion;
             }
             [TypeLibFunc((short) 20)]
             [param: In]
@@ -196,8 +183,7 @@ namespace DoubleAgent.Control
         public string Manufacturer {
             [TypeLibFunc((short) 20)]
             get {
-                string str = this.mInterface.Manufacturer;
-                return str;
+                return this.mInterface.Manufacturer;
             }
         }
 
@@ -205,8 +191,7 @@ namespace DoubleAgent.Control
         public string TTSModeID {
             [TypeLibFunc((short) 52)]
             get {
-                string str = this.mInterface.TTSModeID;
-                return str;
+                return this.mInterface.TTSModeID;
             }
         }
 
@@ -214,8 +199,7 @@ namespace DoubleAgent.Control
         public ITTSPrivate Interface {
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), EditorBrowsable(EditorBrowsableState.Never)]
             get {
-                ITTSPrivate engine = this.mInterface;
-                return engine;
+                return this.mInterface;
             }
         }
     }
