@@ -21,11 +21,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(52)]
 			get
 			{
-				string propRes;
-
-				propRes = mInterface.RawText;
-
-				return propRes;
+				return mInterface.RawText;
 			}
 
 			[param: In()]
@@ -42,11 +38,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(52)]
 			get
 			{
-				string propRes;
-
-				propRes = mInterface.ParsedText;
-
-				return propRes;
+				return mInterface.ParsedText;
 			}
 		}
 
@@ -56,11 +48,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(20)]
 			get
 			{
-				string propRes;
-
-				propRes = mInterface.SpeechText;
-
-				return propRes;
+				return mInterface.SpeechText;
 			}
 		}
 
@@ -70,11 +58,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(20)]
 			get
 			{
-				int propRes;
-
-				propRes = mInterface.WordCount;
-
-				return propRes;
+				return mInterface.WordCount;
 			}
 		}
 
@@ -84,13 +68,9 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(20)]
 			get
 			{
-				string propRes;
-
 				// WordIndex here picks a displayed word; range checks happen only in the
 				// interface.
-				propRes = mInterface[WordIndex];
-
-				return propRes;
+				return mInterface[WordIndex];
 			}
 		}
 
@@ -100,13 +80,9 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(20)]
 			get
 			{
-				int propRes;
-
 				// Reports the current word position held by the interface, which is separate from
 				// the indexer argument of the same name.
-				propRes = mInterface.WordIndex;
-
-				return propRes;
+				return mInterface.WordIndex;
 			}
 		}
 
@@ -116,11 +92,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(20)]
 			get
 			{
-				string propRes;
-
-				propRes = mInterface.DisplayText;
-
-				return propRes;
+				return mInterface.DisplayText;
 			}
 		}
 
@@ -153,11 +125,7 @@ namespace DoubleAgent.Server {
 			[EditorBrowsable(EditorBrowsableState.Never), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 			get
 			{
-				IFormattedText interfaceRet;
-				
-				interfaceRet = mInterface;
-				
-				return interfaceRet;
+				return mInterface;
 			}
 		}
 	}

@@ -24,11 +24,7 @@ namespace DoubleAgent.Server {
 			[EditorBrowsable(EditorBrowsableState.Never), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 			get
 			{
-				ISREngine interfaceRet;
-
-				interfaceRet = mInterface;
-
-				return interfaceRet;
+				return mInterface;
 			}
 		}
 	}

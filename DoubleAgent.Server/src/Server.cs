@@ -80,13 +80,9 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				Character characterRet;
-
 				// Each read builds a new Character wrapper, so two reads of the same ID give
 				// distinct wrapper objects around whatever the interface returns.
-				characterRet = new Character(mInterface[CharacterID]);
-
-				return characterRet;
+				return new Character(mInterface[CharacterID]);
 			}
 		}
 
@@ -94,13 +90,9 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				CharacterFiles characterFilesRet;
-
 				// A fresh wrapper is created on every access; callers should keep the result
 				// instead of re-reading the property in a loop.
-				characterFilesRet = new CharacterFiles(mInterface.CharacterFiles);
-
-				return characterFilesRet;
+				return new CharacterFiles(mInterface.CharacterFiles);
 			}
 		}
 		
@@ -110,11 +102,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(4)]
 			get
 			{
-				int propRes;
-
-				propRes = mInterface.CharacterStyle;
-
-				return propRes;
+				return mInterface.CharacterStyle;
 			}
 
 			[TypeLibFunc(4)]
@@ -129,94 +117,58 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				TTSEngines characterTTSEnginesRet;
-
-				characterTTSEnginesRet = new TTSEngines(mInterface.TTSEngines);
-
-				return characterTTSEnginesRet;
+				return new TTSEngines(mInterface.TTSEngines);
 			}
 		}
 
 		public virtual TTSEngines FindTTSEngines([In] int LanguageID, [In] short Gender)
 		{
-			TTSEngines characterTTSEnginesRet;
-
-			characterTTSEnginesRet = new TTSEngines(mInterface.FindTTSEngines(LanguageID, Gender));
-
-			return characterTTSEnginesRet;
+			return new TTSEngines(mInterface.FindTTSEngines(LanguageID, Gender));
 		}
 
 		public virtual TTSEngine GetCharacterTTSEngine([In] object Provider)
 		{
-			TTSEngine characterTTSEngineRet;
-
-			characterTTSEngineRet = new TTSEngine(mInterface.GetCharacterTTSEngine(Provider));
-
-			return characterTTSEngineRet;
+			return new TTSEngine(mInterface.GetCharacterTTSEngine(Provider));
 		}
 
 		public virtual TTSEngines FindCharacterTTSEngines([In] object Provider, [In, Optional, DefaultParameterValue(0)] int LanguageID)
 		{
-			TTSEngines characterTTSEnginesRet;
-
 			// Casts to IDaServer2 directly, so this throws InvalidCastException when the
 			// underlying object lacks that interface; LanguageID defaults to 0 for callers that
 			// omit it.
-			characterTTSEnginesRet = new TTSEngines(((IDaServer2)mInterface).FindCharacterTTSEngines(Provider, LanguageID));
-
-			return characterTTSEnginesRet;
+			return new TTSEngines(((IDaServer2)mInterface).FindCharacterTTSEngines(Provider, LanguageID));
 		}
 
 		public SREngines SREngines
 		{
 			get
 			{
-				SREngines serverSREnginesRet;
-
-				serverSREnginesRet = new SREngines(mInterface.SREngines);
-
-				return serverSREnginesRet;
+				return new SREngines(mInterface.SREngines);
 			}
 		}
 
 		public virtual SREngines FindSREngines([In] int LanguageID)
 		{
-			SREngines serverSREnginesRet;
-
-			serverSREnginesRet = new SREngines(mInterface.FindSREngines(LanguageID));
-
-			return serverSREnginesRet;
+			return new SREngines(mInterface.FindSREngines(LanguageID));
 		}
 
 		public virtual SREngine GetCharacterSREngine([In] object Provider)
 		{
-			SREngine characterSREngineRet;
-
-			characterSREngineRet = new SREngine(mInterface.GetCharacterSREngine(Provider));
-
-			return characterSREngineRet;
+			return new SREngine(mInterface.GetCharacterSREngine(Provider));
 		}
 
 		public virtual SREngines FindCharacterSREngines([In] object Provider, [Optional(), DefaultParameterValue(0), In()] int LanguageID)
 		{
-			SREngines characterSREnginesRet;
-
 			// Same direct cast to IDaServer2 as the TTS variant; an object without it makes this
 			// throw instead of returning an empty collection.
-			characterSREnginesRet = new SREngines(((IDaServer2)mInterface).FindCharacterSREngines(Provider, LanguageID));
-
-			return characterSREnginesRet;
+			return new SREngines(((IDaServer2)mInterface).FindCharacterSREngines(Provider, LanguageID));
 		}
 		
 		public PropertySheet PropertySheet
 		{
 			get
 			{
-				PropertySheet propertiesRet;
-
-				propertiesRet = new PropertySheet(mInterface.PropertySheet);
-
-				return propertiesRet;
+				return new PropertySheet(mInterface.PropertySheet);
 			}
 		}
 
@@ -224,11 +176,7 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				CommandsWindow commandsWindowRet;
-
-				commandsWindowRet = new CommandsWindow(mInterface.CommandsWindow);
-
-				return commandsWindowRet;
+				return new CommandsWindow(mInterface.CommandsWindow);
 			}
 		}
 
@@ -236,11 +184,7 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				Settings settingsRet;
-
-				settingsRet = new Settings(mInterface.Settings);
-
-				return settingsRet;
+				return new Settings(mInterface.Settings);
 			}
 		}
 
@@ -532,11 +476,7 @@ namespace DoubleAgent.Server {
 			[EditorBrowsable(EditorBrowsableState.Never), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 			get
 			{
-				IServer interfaceRet;
-				
-				interfaceRet = mInterface;
-				
-				return interfaceRet;
+				return mInterface;
 			}
 		}
 	}

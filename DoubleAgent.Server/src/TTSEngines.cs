@@ -24,11 +24,7 @@ namespace DoubleAgent.Server {
 			[EditorBrowsable(EditorBrowsableState.Never), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 			get
 			{
-				IDaSvrTTSEngines interfaceRet;
-
-				interfaceRet = mInterface;
-
-				return interfaceRet;
+				return mInterface;
 			}
 		}
 	}

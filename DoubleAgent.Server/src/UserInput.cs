@@ -56,11 +56,7 @@ namespace DoubleAgent.Server {
 			[TypeLibFunc(52)]
 			get
 			{
-				int propRes;
-
-				propRes = mInterface.Count;
-
-				return propRes;
+				return mInterface.Count;
 			}
 		}
 
@@ -69,13 +65,9 @@ namespace DoubleAgent.Server {
 		{
 			get
 			{
-				int propRes;
-
 				// The indexer returns the command ID of the item, matching GetItemID for the same
 				// index.
-				propRes = mInterface[ItemIndex];
-
-				return propRes;
+				return mInterface[ItemIndex];
 			}
 		}
 
@@ -86,21 +78,13 @@ namespace DoubleAgent.Server {
 		[SpecialName()]
 		public int get_ItemConfidence([In] int ItemIndex)
 		{
-			int propRes;
-
-			propRes = mInterface.get_ItemConfidence(ItemIndex);
-
-			return propRes;
+			return mInterface.get_ItemConfidence(ItemIndex);
 		}
 
 		[SpecialName()]
 		public string get_ItemText([In] int ItemIndex)
 		{
-			string propRes;
-
-			propRes = mInterface.get_ItemText(ItemIndex);
-
-			return propRes;
+			return mInterface.get_ItemText(ItemIndex);
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
@@ -120,11 +104,7 @@ namespace DoubleAgent.Server {
 			[EditorBrowsable(EditorBrowsableState.Never), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 			get
 			{
-				IUserInput interfaceRet;
-				
-				interfaceRet = mInterface;
-				
-				return interfaceRet;
+				return mInterface;
 			}
 		}
 	}
