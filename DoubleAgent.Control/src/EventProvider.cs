@@ -60,7 +60,7 @@ namespace DoubleAgent.Control
             // value null.
             mConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
 
-            mConnectionPoint = (IConnectionPoint)connectionPoint;
+            mConnectionPoint = connectionPoint;
             // Created only after the lookup succeeded, so on failure both fields stay null
             // together.
             mEventSinkHelpers = new ArrayList();

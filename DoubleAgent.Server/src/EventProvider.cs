@@ -56,7 +56,7 @@ namespace DoubleAgent.Server
 			// A failing HRESULT surfaces as an exception here; neither field is then assigned, and
 			// the add_ call that got here propagates it.
 			ConnectionPointContainer.FindConnectionPoint(ref IID_IEvents, out tempIConnectionPoint);
-			this.ConnectionPoint = (IConnectionPoint) tempIConnectionPoint;
+			this.ConnectionPoint = tempIConnectionPoint;
 			// A fresh empty list on each Init, so sinks from before a release never carry over.
 			this.EventSinkHelpers = new ArrayList();
 		}
