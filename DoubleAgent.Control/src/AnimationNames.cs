@@ -10,7 +10,7 @@ namespace DoubleAgent.Control
     /// <summary>
     /// Enumerable wrapper over IAnimationNames, so callers can use foreach over the names.
     /// </summary>
-    [TypeLibType((short) 0x210)]
+    [TypeLibType(0x210)]
     [DebuggerNonUserCode]
     public class AnimationNames : IEnumerable
     {

@@ -31,7 +31,7 @@ namespace DoubleAgent.Control
             // These underscore-prefixed getters are private and unused inside this class; they
             // stay hidden from the debugger and from browsing, and expose the read-only int and
             // bool forms of values the public properties also carry.
-            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            [DebuggerHidden, TypeLibFunc(1089)]
             get {
                 return this.mInterface._BackColor;
             }
@@ -39,7 +39,7 @@ namespace DoubleAgent.Control
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
         private int _BorderColor {
-            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            [DebuggerHidden, TypeLibFunc(1089)]
             get {
                 return this.mInterface._BorderColor;
             }
@@ -47,7 +47,7 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _CharsPerLine {
-            [TypeLibFunc((short) 1089), DebuggerHidden]
+            [TypeLibFunc(1089), DebuggerHidden]
             get {
                 return this.mInterface._CharsPerLine;
             }
@@ -55,7 +55,7 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _FontBold {
-            [TypeLibFunc((short) 1089), DebuggerHidden]
+            [TypeLibFunc(1089), DebuggerHidden]
             get {
                 return this.mInterface._FontBold;
             }
@@ -63,7 +63,7 @@ namespace DoubleAgent.Control
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
         private bool _FontItalic {
-            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            [DebuggerHidden, TypeLibFunc(1089)]
             get {
                 return this.mInterface._FontItalic;
             }
@@ -71,7 +71,7 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _FontStrikethru {
-            [TypeLibFunc((short) 1089), DebuggerHidden]
+            [TypeLibFunc(1089), DebuggerHidden]
             get {
                 return this.mInterface._FontStrikethru;
             }
@@ -79,7 +79,7 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _FontUnderline {
-            [DebuggerHidden, TypeLibFunc((short) 1089)]
+            [DebuggerHidden, TypeLibFunc(1089)]
             get {
                 return this.mInterface._FontUnderline;
             }
@@ -87,7 +87,7 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _NumberOfLines {
-            [TypeLibFunc((short) 1089), DebuggerHidden]
+            [TypeLibFunc(1089), DebuggerHidden]
             get {
                 return this.mInterface._NumberOfLines;
             }
@@ -95,11 +95,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool AutoHide {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.AutoHide;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.AutoHide = value;
@@ -108,11 +108,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool AutoPace {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.AutoPace;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.AutoPace = value;
@@ -126,11 +126,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public uint BackColor {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.BackColor;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.BackColor = value;
@@ -139,11 +139,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public uint BorderColor {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.BorderColor;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.BorderColor = value;
@@ -156,11 +156,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public int CharsPerLine {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.CharsPerLine;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.CharsPerLine = value;
@@ -173,7 +173,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public bool Enabled {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Enabled;
             }
@@ -181,11 +181,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string FontName {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontName;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontName = value;
@@ -194,11 +194,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool FontBold {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontBold;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontBold = value;
@@ -210,11 +210,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public short FontCharSet {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontCharSet;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontCharSet = value;
@@ -223,11 +223,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool FontItalic {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontItalic;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontItalic = value;
@@ -236,11 +236,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool FontStrikethru {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontStrikethru;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontStrikethru = value;
@@ -249,11 +249,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool FontUnderline {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontUnderline;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontUnderline = value;
@@ -262,11 +262,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int FontSize {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.FontSize;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.FontSize = value;
@@ -279,7 +279,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
         public int ForeColor {
-            [DebuggerHidden, TypeLibFunc((short) 1088)]
+            [DebuggerHidden, TypeLibFunc(1088)]
             get {
                 return this.mInterface.ForeColor;
             }
@@ -287,11 +287,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int NumberOfLines {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.NumberOfLines;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.NumberOfLines = value;
@@ -300,11 +300,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool NoAppend {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.NoAppend;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.NoAppend = value;
@@ -313,11 +313,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool ShowPartialLines {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.ShowPartialLines;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.ShowPartialLines = value;
@@ -326,11 +326,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool SizeToText {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.SizeToText;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.SizeToText = value;
@@ -339,11 +339,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int Style {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Style;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.Style = value;
@@ -352,11 +352,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public uint TextColor {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.TextColor;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.TextColor = value;
@@ -367,11 +367,11 @@ namespace DoubleAgent.Control
         public bool Visible {
             // Visible carries TypeLibFunc flag value 52 rather than the 20 on the other bindable
             // properties; keep that value if the property is edited.
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             get {
                 return this.mInterface.Visible;
             }
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             [param: In]
             set {
                 this.mInterface.Visible = value;

@@ -29,11 +29,11 @@ namespace DoubleAgent.Control
         public string Caption {
             // Caption carries TypeLibFunc flag value 52 while the other bindable members carry 20;
             // keep them as they are when editing.
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             get {
                 return this.mInterface.Caption;
             }
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             [param: In]
             set {
                 this.mInterface.Caption = value;
@@ -45,7 +45,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public string Name {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Name;
             }
@@ -53,11 +53,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool Visible {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Visible;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.Visible = value;
@@ -66,11 +66,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public bool Enabled {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Enabled;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.Enabled = value;
@@ -79,11 +79,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string VoiceCaption {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.VoiceCaption;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.VoiceCaption = value;
@@ -92,11 +92,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string VoiceGrammar {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.VoiceGrammar;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.VoiceGrammar = value;
@@ -108,11 +108,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public int ConfidenceThreshold {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.ConfidenceThreshold;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.ConfidenceThreshold = value;
@@ -121,11 +121,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string ConfidenceText {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.ConfidenceText;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.ConfidenceText = value;
@@ -138,11 +138,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int Confidence {
-            [TypeLibFunc((short) 1088), DebuggerHidden]
+            [TypeLibFunc(1088), DebuggerHidden]
             get {
                 return this.mInterface.Confidence;
             }
-            [TypeLibFunc((short) 1088), DebuggerHidden]
+            [TypeLibFunc(1088), DebuggerHidden]
             [param: In]
             set {
                 this.mInterface.Confidence = value;
@@ -151,11 +151,11 @@ namespace DoubleAgent.Control
 
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public int HelpContextID {
-            [TypeLibFunc((short) 1088), DebuggerHidden]
+            [TypeLibFunc(1088), DebuggerHidden]
             get {
                 return this.mInterface.HelpContextID;
             }
-            [TypeLibFunc((short) 1088), DebuggerHidden]
+            [TypeLibFunc(1088), DebuggerHidden]
             [param: In]
             set {
                 this.mInterface.HelpContextID = value;
@@ -164,11 +164,11 @@ namespace DoubleAgent.Control
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
         public string Voice {
-            [TypeLibFunc((short) 1088), DebuggerHidden]
+            [TypeLibFunc(1088), DebuggerHidden]
             get {
                 return this.mInterface.Voice;
             }
-            [DebuggerHidden, TypeLibFunc((short) 1088)]
+            [DebuggerHidden, TypeLibFunc(1088)]
             [param: In]
             set {
                 this.mInterface.Voice = value;

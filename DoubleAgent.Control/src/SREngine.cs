@@ -30,7 +30,7 @@ namespace DoubleAgent.Control
         /// Native.IDaCtlSREngine, which the wrapped object must implement, and returns the
         /// component's array as it comes.
         /// </summary>
-        [TypeLibFunc((short) 20), SpecialName]
+        [TypeLibFunc(20), SpecialName]
         public string[] get_LanguageNames([In] bool EnglishNames=true) {
             return ((Native.IDaCtlSREngine) this.mInterface).get_LanguageNames(EnglishNames);
         }
@@ -38,7 +38,7 @@ namespace DoubleAgent.Control
         // Properties
         [Bindable(true)]
         public int LanguageID {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.LanguageID;
             }
@@ -49,7 +49,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public int[] LanguageIDs {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.LanguageIDs;
             }
@@ -61,7 +61,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [IndexerName("LanguageName"), Bindable(true)]
         public string this[[In] bool EnglishName=true] {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return ((Native.IDaCtlSREngine) this.mInterface)[EnglishName];
             }
@@ -69,7 +69,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string DisplayName {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.DisplayName;
             }
@@ -77,7 +77,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string Manufacturer {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Manufacturer;
             }
@@ -86,7 +86,7 @@ namespace DoubleAgent.Control
         [Bindable(true)]
         public string SRModeID {
             // SRModeID carries flag value 52 unlike the other bindable properties.
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             get {
                 return this.mInterface.SRModeID;
             }

@@ -33,7 +33,7 @@ namespace DoubleAgent.Control
         // Properties
         [Bindable(true)]
         public string DisplayName {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.DisplayName;
             }
@@ -41,7 +41,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public SpeechGenderType Gender {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Gender;
             }
@@ -49,7 +49,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int LanguageID {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.LanguageID;
             }
@@ -62,7 +62,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [IndexerName("LanguageName"), Bindable(true)]
         public string this[[In] bool EnglishName=true] {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return ((Native.IDaCtlTTSEngine) this.mInterface)[EnglishName];
             }
@@ -70,7 +70,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string Manufacturer {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Manufacturer;
             }
@@ -79,7 +79,7 @@ namespace DoubleAgent.Control
         [Bindable(true)]
         public string TTSModeID {
             // TTSModeID carries flag value 52 unlike its siblings.
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             get {
                 return this.mInterface.TTSModeID;
             }

@@ -39,17 +39,17 @@ namespace DoubleAgent.Control
         /// indexed properties keyed by a string, as COM exposes them; renaming them changes how
         /// those properties bind.
         /// </summary>
-        [SpecialName, TypeLibFunc((short) 20)]
+        [SpecialName, TypeLibFunc(20)]
         public string get_InitAttribute([In] string AttributeName) {
             return this.mInterface.get_InitAttribute(AttributeName);
         }
 
-        [TypeLibFunc((short) 20), SpecialName]
+        [TypeLibFunc(20), SpecialName]
         public string get_InitFilePath([In] string FileId) {
             return this.mInterface.get_InitFilePath(FileId);
         }
 
-        [SpecialName, TypeLibFunc((short) 20)]
+        [SpecialName, TypeLibFunc(20)]
         public string get_InitString([In] string ValuePath) {
             return this.mInterface.get_InitString(ValuePath);
         }
@@ -58,17 +58,17 @@ namespace DoubleAgent.Control
         /// The setters forward both strings unchanged, so any check on the names or values belongs
         /// to the component.
         /// </summary>
-        [SpecialName, TypeLibFunc((short) 20)]
+        [SpecialName, TypeLibFunc(20)]
         public void set_InitAttribute([In] string AttributeName, [In] string AttributeValue) {
             this.mInterface.set_InitAttribute(AttributeName, AttributeValue);
         }
 
-        [SpecialName, TypeLibFunc((short) 20)]
+        [SpecialName, TypeLibFunc(20)]
         public void set_InitString([In] string ValuePath, [In] string StringValue) {
             this.mInterface.set_InitString(ValuePath, StringValue);
         }
 
-        [TypeLibFunc((short) 20), SpecialName]
+        [TypeLibFunc(20), SpecialName]
         public void set_InitFilePath([In] string FileId, [In] string FilePath) {
             this.mInterface.set_InitFilePath(FileId, FilePath);
         }
@@ -76,7 +76,7 @@ namespace DoubleAgent.Control
         // Properties
         [Bindable(true)]
         public string DisplayName {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.DisplayName;
             }
@@ -84,7 +84,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public SpeechGenderType Gender {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Gender;
             }
@@ -92,7 +92,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int LanguageID {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.LanguageID;
             }
@@ -104,7 +104,7 @@ namespace DoubleAgent.Control
         /// </summary>
         [IndexerName("LanguageName"), Bindable(true)]
         public string this[[In] bool EnglishName=true] {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return ((Native.IDaCtlTTSPrivate) this.mInterface)[EnglishName];
             }
@@ -116,11 +116,11 @@ namespace DoubleAgent.Control
         /// </summary>
         [Bindable(true)]
         public string InitDisplayName {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.InitDisplayName;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.InitDisplayName = value;
@@ -129,11 +129,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public SpeechGenderType InitGender {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.InitGender;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.InitGender = value;
@@ -142,11 +142,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public int InitLanguageID {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.InitLanguageID;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.InitLanguageID = value;
@@ -155,11 +155,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string InitManufacturer {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.InitManufacturer;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.InitManufacturer = value;
@@ -168,11 +168,11 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string InitVersion {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.InitVersion;
             }
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             [param: In]
             set {
                 this.mInterface.InitVersion = value;
@@ -181,7 +181,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string Manufacturer {
-            [TypeLibFunc((short) 20)]
+            [TypeLibFunc(20)]
             get {
                 return this.mInterface.Manufacturer;
             }
@@ -189,7 +189,7 @@ namespace DoubleAgent.Control
 
         [Bindable(true)]
         public string TTSModeID {
-            [TypeLibFunc((short) 52)]
+            [TypeLibFunc(52)]
             get {
                 return this.mInterface.TTSModeID;
             }

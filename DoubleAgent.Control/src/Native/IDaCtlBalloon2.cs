@@ -9,7 +9,7 @@ namespace DoubleAgent.Control.Native
     /// native vtable; reordering, inserting or removing members shifts every later slot and breaks
     /// calls.
     /// </summary>
-    [Guid("1147E55A-A208-11DE-ABF2-002421116FB2"), TypeLibType((short) 0x10c0)]
+    [Guid("1147E55A-A208-11DE-ABF2-002421116FB2"), TypeLibType(0x10c0)]
     [ComImport]
     public interface IDaCtlBalloon2 : IDaCtlBalloon
     {

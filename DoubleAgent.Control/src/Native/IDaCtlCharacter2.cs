@@ -28,33 +28,33 @@ namespace DoubleAgent.Control.Native
         /// bind flags.
         /// </summary>
         [DispId(24)]
-        string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(24), TypeLibFunc((short) 20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(24)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(24), TypeLibFunc(20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(24)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(28)]
-        string Description { [MethodImpl(MethodImplOptions.InternalCall), DispId(28), TypeLibFunc((short) 20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(28), TypeLibFunc((short) 20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string Description { [MethodImpl(MethodImplOptions.InternalCall), DispId(28), TypeLibFunc(20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(28), TypeLibFunc(20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(2)]
-        bool Visible { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(2)] get; }
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(2)] get; }
         /// <summary>
         /// Position and size are 16-bit values. Anything outside -32768..32767 must be clamped
         /// before it is passed, or the cast will wrap.
         /// </summary>
         [DispId(3)]
-        short Left { [MethodImpl(MethodImplOptions.InternalCall), DispId(3), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(3)] set; }
+        short Left { [MethodImpl(MethodImplOptions.InternalCall), DispId(3), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(3)] set; }
         [DispId(4)]
-        short Top { [MethodImpl(MethodImplOptions.InternalCall), DispId(4), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(4)] set; }
+        short Top { [MethodImpl(MethodImplOptions.InternalCall), DispId(4), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(4)] set; }
         [DispId(5)]
-        short Height { [MethodImpl(MethodImplOptions.InternalCall), DispId(5), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(5)] set; }
+        short Height { [MethodImpl(MethodImplOptions.InternalCall), DispId(5), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(5)] set; }
         [DispId(6)]
-        short Width { [MethodImpl(MethodImplOptions.InternalCall), DispId(6), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(6), TypeLibFunc((short) 20)] set; }
+        short Width { [MethodImpl(MethodImplOptions.InternalCall), DispId(6), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(6), TypeLibFunc(20)] set; }
         /// <summary>
         /// TypeLibFunc 0x440 is FHidden | FNonBrowsable. Together with the Debugger attributes, it
         /// keeps this member out of browsers and out of debugger views.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(10), DebuggerHidden]
-        int Speed { [MethodImpl(MethodImplOptions.InternalCall), DispId(10), DebuggerHidden, TypeLibFunc((short) 0x440)] get; }
+        int Speed { [MethodImpl(MethodImplOptions.InternalCall), DispId(10), DebuggerHidden, TypeLibFunc(0x440)] get; }
         [DebuggerHidden, DispId(11), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        int Pitch { [MethodImpl(MethodImplOptions.InternalCall), DispId(11), DebuggerHidden, TypeLibFunc((short) 0x440)] get; }
+        int Pitch { [MethodImpl(MethodImplOptions.InternalCall), DispId(11), DebuggerHidden, TypeLibFunc(0x440)] get; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x1d), DebuggerHidden]
-        bool IdleOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d), TypeLibFunc((short) 0x440), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(0x1d), TypeLibFunc((short) 0x440)] [param: In] set; }
+        bool IdleOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d), TypeLibFunc(0x440), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(0x1d), TypeLibFunc(0x440)] [param: In] set; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)]
         bool Activate([In, Optional, MarshalAs(UnmanagedType.Struct)] object State);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(13)]
@@ -95,61 +95,61 @@ namespace DoubleAgent.Control.Native
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1f)]
         void StopAll([In, Optional, MarshalAs(UnmanagedType.Struct)] object Types);
         [DispId(0x20)]
-        MoveCauseType MoveCause { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x20)] get; }
+        MoveCauseType MoveCause { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x20)] get; }
         [DispId(0x21)]
-        VisibilityCauseType VisibilityCause { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x21), TypeLibFunc((short) 20)] get; }
+        VisibilityCauseType VisibilityCause { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x21), TypeLibFunc(20)] get; }
         [DispId(0x22)]
-        bool HasOtherClients { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 4), DispId(0x22)] get; }
+        bool HasOtherClients { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(0x22)] get; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x23), DebuggerHidden]
-        bool SoundEffectsOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x23), DebuggerHidden, TypeLibFunc((short) 0x440)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x440), DispId(0x23), DebuggerHidden] [param: In] set; }
+        bool SoundEffectsOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x23), DebuggerHidden, TypeLibFunc(0x440)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DispId(0x23), DebuggerHidden] [param: In] set; }
         [DispId(0x24)]
-        string ExtraData { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 4), DispId(0x24)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string ExtraData { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(0x24)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
         bool ShowPopupMenu([In] short X, [In] short Y);
         [DispId(0x26)]
-        bool AutoPopupMenu { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x26)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x26), TypeLibFunc((short) 20)] [param: In] set; }
+        bool AutoPopupMenu { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x26)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x26), TypeLibFunc(20)] [param: In] set; }
         /// <summary>
         /// TypeLibFunc 0x441 also adds FRestricted, so these help members are also kept from
         /// macro-language callers.
         /// </summary>
         [DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x27)]
-        bool HelpModeOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x27), TypeLibFunc((short) 0x441), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(0x27), TypeLibFunc((short) 0x441)] [param: In] set; }
+        bool HelpModeOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x27), TypeLibFunc(0x441), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(0x27), TypeLibFunc(0x441)] [param: In] set; }
         [DispId(40), DebuggerHidden, DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        int HelpContextID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x441), DispId(40), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(40), TypeLibFunc((short) 0x441)] [param: In] set; }
+        int HelpContextID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x441), DispId(40), DebuggerHidden] get; [MethodImpl(MethodImplOptions.InternalCall), DebuggerHidden, DispId(40), TypeLibFunc(0x441)] [param: In] set; }
         [DebuggerHidden, DispId(0x29), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        short Active { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x440), DispId(0x29), DebuggerHidden] get; }
+        short Active { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DispId(0x29), DebuggerHidden] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2a)]
         bool Listen([In] bool Listen);
         [DispId(0x2b)]
-        int LanguageID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x2b)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x2b)] [param: In] set; }
+        int LanguageID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x2b)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x2b)] [param: In] set; }
         [DispId(0x2e)]
-        string SRModeID { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2e), TypeLibFunc((short) 20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x2e)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string SRModeID { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2e), TypeLibFunc(20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x2e)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x2f)]
-        string TTSModeID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x2f)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2f), TypeLibFunc((short) 20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string TTSModeID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x2f)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2f), TypeLibFunc(20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DebuggerHidden, DispId(0x30), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        string HelpFile { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30), TypeLibFunc((short) 0x441), DebuggerHidden] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30), TypeLibFunc((short) 0x441), DebuggerHidden] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string HelpFile { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30), TypeLibFunc(0x441), DebuggerHidden] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30), TypeLibFunc(0x441), DebuggerHidden] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x31), DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerHidden]
-        string GUID { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x31), TypeLibFunc((short) 0x440), DebuggerHidden] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string GUID { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x31), TypeLibFunc(0x440), DebuggerHidden] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DispId(50)]
-        short OriginalHeight { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(50)] get; }
+        short OriginalHeight { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(50)] get; }
         [DispId(0x33)]
-        short OriginalWidth { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x33)] get; }
+        short OriginalWidth { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x33)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRequest Think([In, MarshalAs(UnmanagedType.BStr)] string Text);
         [DispId(0x35)]
-        string Version { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x35)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string Version { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x35)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DebuggerHidden, DispId(0x36), DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        IAnimationNames AnimationNames { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x440), DebuggerHidden, DispId(0x36)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IAnimationNames AnimationNames { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DebuggerHidden, DispId(0x36)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x37), DebuggerHidden]
-        int SRStatus { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x440), DebuggerHidden, DispId(0x37)] get; }
+        int SRStatus { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DebuggerHidden, DispId(0x37)] get; }
         /// <summary>
         /// TypeLibFunc 4 (FBindable) only, with no display-bind flag.
         /// </summary>
         [DispId(60)]
-        int Style { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 4), DispId(60)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 4), DispId(60)] [param: In] set; }
+        int Style { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(60)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(60)] [param: In] set; }
         [DispId(0x3d)]
-        bool HasIcon { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x3d)] get; }
+        bool HasIcon { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x3d)] get; }
         /// <summary>
         /// The clip rectangle defaults to 0, 0, -1, -1. The -1 width and height are passed as-is
         /// for the implementation to interpret, because these defaults come from the type library.
@@ -157,13 +157,13 @@ namespace DoubleAgent.Control.Native
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3e)]
         void GenerateIcon([In] int ClipLeft = 0, [In] int ClipTop = 0, [In] int ClipWidth = -1, [In] int ClipHeight = -1);
         [DispId(0x3f)]
-        bool IconShown { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x3f)] [param: In] set; }
+        bool IconShown { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x3f)] [param: In] set; }
         [DispId(0x40)]
-        bool IconVisible { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x40)] get; }
+        bool IconVisible { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x40)] get; }
         [DispId(0x41)]
-        string IconIdentity { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41), TypeLibFunc((short) 20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x41)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string IconIdentity { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41), TypeLibFunc(20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x41)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x42)]
-        string IconTip { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x42), TypeLibFunc((short) 20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x42), TypeLibFunc((short) 20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string IconTip { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x42), TypeLibFunc(20)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x42), TypeLibFunc(20)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x56)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRequest SpeakFormatted([In, MarshalAs(UnmanagedType.Interface)] IFormattedText FormattedText);
@@ -194,27 +194,27 @@ namespace DoubleAgent.Control.Native
         [return: MarshalAs(UnmanagedType.Interface)]
         ISREngines FindSREngines([In, Optional, MarshalAs(UnmanagedType.Struct)] object LanguageID);
         [DispId(0x47)]
-        string UniqueID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x47)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string UniqueID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x47)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         /// <summary>
         /// TypeLibFunc 0x34 adds FDefaultBind to the usual FBindable | FDisplayBind (20) flags seen
         /// on the other properties.
         /// </summary>
         [DispId(0x48)]
-        string CharacterID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x34), DispId(0x48)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string CharacterID { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x34), DispId(0x48)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DispId(0x49)]
-        bool Connected { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x49), TypeLibFunc((short) 20)] get; }
+        bool Connected { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x49), TypeLibFunc(20)] get; }
         [DispId(0x4a)]
-        string FileName { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x4a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string FileName { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x4a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DispId(0x4b)]
-        string FilePath { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x4b)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string FilePath { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x4b)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [DispId(0x4c)]
-        ActiveStateType ActiveState { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x4c)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x4c)] [param: In] set; }
+        ActiveStateType ActiveState { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x4c)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x4c)] [param: In] set; }
         [DispId(0x4d)]
-        bool IdleState { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4d), TypeLibFunc((short) 20)] get; }
+        bool IdleState { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4d), TypeLibFunc(20)] get; }
         [DispId(0x4e)]
-        bool IdleEnabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4e), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x4e)] [param: In] set; }
+        bool IdleEnabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4e), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x4e)] [param: In] set; }
         [DispId(0x4f)]
-        bool SoundEffectsEnabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4f), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4f), TypeLibFunc((short) 20)] [param: In] set; }
+        bool SoundEffectsEnabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4f), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x4f), TypeLibFunc(20)] [param: In] set; }
         /// <summary>
         /// Queue is an optional VARIANT, as in Get. ResourceType is a plain enum passed by value.
         /// </summary>
@@ -222,11 +222,11 @@ namespace DoubleAgent.Control.Native
         [return: MarshalAs(UnmanagedType.Interface)]
         IRequest Prepare([In] PrepareResourceType ResourceType, [In, MarshalAs(UnmanagedType.BStr)] string Name, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Queue);
         [DispId(0x51)]
-        ListeningStatusType ListeningStatus { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x51)] get; }
+        ListeningStatusType ListeningStatus { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x51)] get; }
         [DispId(0x52)]
-        bool Smoothed { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x52), TypeLibFunc((short) 20)] get; }
+        bool Smoothed { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x52), TypeLibFunc(20)] get; }
         [DispId(0x53)]
-        bool SmoothEdges { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x53), TypeLibFunc((short) 20)] get; }
+        bool SmoothEdges { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x53), TypeLibFunc(20)] get; }
         /// <summary>
         /// The result is marshalled from a SAFEARRAY of BSTR into a new managed string array on
         /// every read. Cache it rather than indexing the property inside a loop.
@@ -239,11 +239,11 @@ namespace DoubleAgent.Control.Native
         [DispId(0x55)]
         string[] States { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x55)] [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_BSTR)] get; }
         [DispId(0x59)]
-        bool SuspendPause { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x59), TypeLibFunc((short) 20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x59)] [param: In] set; }
+        bool SuspendPause { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x59), TypeLibFunc(20)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x59)] [param: In] set; }
         [DispId(90)]
-        bool SuspendStop { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(90)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(90), TypeLibFunc((short) 20)] [param: In] set; }
+        bool SuspendStop { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(90)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(90), TypeLibFunc(20)] [param: In] set; }
         [DispId(0x5b)]
-        bool SuspendHide { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x5b)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 20), DispId(0x5b)] [param: In] set; }
+        bool SuspendHide { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x5b)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x5b)] [param: In] set; }
         /// <summary>
         /// Sets both dimensions in one call, with the same 16-bit range as Width and Height.
         /// </summary>

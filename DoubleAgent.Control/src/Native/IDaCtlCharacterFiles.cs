@@ -23,7 +23,7 @@ namespace DoubleAgent.Control.Native
             // TypeLibFunc 52 is FBindable, FDisplayBind and FDefaultBind. The array arrives as a
             // SAFEARRAY of BSTR and is converted to a managed string array.
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)52)]
+            [TypeLibFunc(52)]
             [DispId(1610743808)]
             [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_BSTR)]
             get;
@@ -39,11 +39,11 @@ namespace DoubleAgent.Control.Native
             // TypeLibFunc 20 is FBindable plus FDisplayBind, which marks the property as bindable.
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743809)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(1610743809)]
             [param: In]
             [param: MarshalAs(UnmanagedType.BStr)]
@@ -58,7 +58,7 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743810)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
@@ -72,13 +72,13 @@ namespace DoubleAgent.Control.Native
         bool DoubleAgentFiles
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(1610743811)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743811)]
             [param: In]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             set;
         }
 
@@ -87,12 +87,12 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743812)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743812)]
             [param: In]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             set;
         }
 
@@ -101,11 +101,11 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743813)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743813)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             set;
         }
@@ -114,13 +114,13 @@ namespace DoubleAgent.Control.Native
         bool SpeakingCharacters
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(1610743814)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743814)]
             [param: In]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             set;
         }
 
@@ -129,11 +129,11 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743815)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743815)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             set;
         }
@@ -146,11 +146,11 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743816)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743816)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             set;
         }
@@ -163,7 +163,7 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743817)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
@@ -173,7 +173,7 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743818)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }
@@ -183,11 +183,11 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743819)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743819)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             set;
         }
@@ -197,11 +197,11 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743820)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1610743820)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             set;
         }

@@ -31,7 +31,7 @@ namespace DoubleAgent.Control.Native
         /// <summary>
         /// TypeLibFunc 64 hides this member. It returns the same character as the default indexer.
         /// </summary>
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -81,7 +81,7 @@ namespace DoubleAgent.Control.Native
             get;
         }
 
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -111,7 +111,7 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(4)]
-            [TypeLibFunc((short)52)]
+            [TypeLibFunc(52)]
             get;
         }
 

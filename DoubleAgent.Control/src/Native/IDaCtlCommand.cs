@@ -24,7 +24,7 @@ namespace DoubleAgent.Control.Native
         string Voice
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [DispId(1)]
             [DebuggerHidden]
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -32,7 +32,7 @@ namespace DoubleAgent.Control.Native
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(1)]
             [DebuggerHidden]
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [param: In]
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
@@ -45,13 +45,13 @@ namespace DoubleAgent.Control.Native
         string Caption
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)52)]
+            [TypeLibFunc(52)]
             [DispId(2)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
             [DispId(2)]
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)52)]
+            [TypeLibFunc(52)]
             [param: In]
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
@@ -65,10 +65,10 @@ namespace DoubleAgent.Control.Native
         bool Enabled
         {
             [DispId(5)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(5)]
             [param: In]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -78,11 +78,11 @@ namespace DoubleAgent.Control.Native
         [DispId(6)]
         bool Visible
         {
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(6)]
             get;
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(6)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [param: In]
@@ -98,12 +98,12 @@ namespace DoubleAgent.Control.Native
         [DispId(3)]
         int Confidence
         {
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [DispId(3)]
             [DebuggerHidden]
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [DebuggerHidden]
             [DispId(3)]
             [param: In]
@@ -114,13 +114,13 @@ namespace DoubleAgent.Control.Native
         [DispId(4)]
         string ConfidenceText
         {
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [DispId(4)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: MarshalAs(UnmanagedType.BStr)]
             [param: In]
             [DispId(4)]
@@ -135,13 +135,13 @@ namespace DoubleAgent.Control.Native
         [DebuggerHidden]
         int HelpContextID
         {
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [DispId(7)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DebuggerHidden]
             get;
             [DebuggerHidden]
-            [TypeLibFunc((short)1088)]
+            [TypeLibFunc(1088)]
             [DispId(7)]
             [param: In]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -157,10 +157,10 @@ namespace DoubleAgent.Control.Native
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(8)]
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
-            [TypeLibFunc((short)20)]
+            [TypeLibFunc(20)]
             [param: In]
             [DispId(8)]
             [param: MarshalAs(UnmanagedType.BStr)]
