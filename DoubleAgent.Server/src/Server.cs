@@ -30,19 +30,19 @@ namespace DoubleAgent.Server {
 		/// Register returns a cookie that must be handed back to Unregister to stop notifications
 		/// to that sink.
 		/// </summary>
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		public virtual void Register([In] object NotifySink, out int Cookie)
 		{
 			mInterface.Register(NotifySink, out Cookie);
 		}
 
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		public virtual void Unregister([In] int Cookie)
 		{
 			mInterface.Unregister(Cookie);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetCharacter([In] int CharacterID, out object Character)
 		{
 			mInterface.GetCharacter(CharacterID, out Character);
@@ -58,7 +58,7 @@ namespace DoubleAgent.Server {
 			mInterface.GetSuspended(out Suspended);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetCharacterEx([In] int CharacterID, out IDaSvrCharacter Character)
 		{
 			mInterface.GetCharacterEx(CharacterID, out Character);
@@ -69,7 +69,7 @@ namespace DoubleAgent.Server {
 			mInterface.GetVersion(out MajorVersion, out MinorVersion);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void ShowDefaultCharacterProperties([In] short X, [In] short Y, [In] int UseDefaultPosition)
 		{
 			mInterface.ShowDefaultCharacterProperties(X, Y, UseDefaultPosition);
@@ -99,13 +99,13 @@ namespace DoubleAgent.Server {
 		[Bindable(false)]
 		public int CharacterStyle
 		{
-			[TypeLibFunc(4)]
+			[TypeLibFunc(TypeLibFuncFlags.FBindable)]
 			get
 			{
 				return mInterface.CharacterStyle;
 			}
 
-			[TypeLibFunc(4)]
+			[TypeLibFunc(TypeLibFuncFlags.FBindable)]
 			[param: In()]
 			set
 			{

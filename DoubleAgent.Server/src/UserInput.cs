@@ -15,13 +15,13 @@ namespace DoubleAgent.Server {
 	{
 		private IUserInput mInterface;
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetCount(out int Count)
 		{
 			mInterface.GetCount(out Count);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetItemID([In] int ItemIndex, out int CommandID)
 		{
 			// ItemIndex selects one recognition alternative; valid ranges come from Count and are
@@ -29,13 +29,13 @@ namespace DoubleAgent.Server {
 			mInterface.GetItemID(ItemIndex, out CommandID);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetItemConfidence([In] int ItemIndex, out int Confidence)
 		{
 			mInterface.GetItemConfidence(ItemIndex, out Confidence);
 		}
 
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual void GetItemText([In] int ItemIndex, out string Text)
 		{
 			mInterface.GetItemText(ItemIndex, out Text);

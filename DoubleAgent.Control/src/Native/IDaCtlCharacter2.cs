@@ -99,11 +99,11 @@ namespace DoubleAgent.Control.Native
         [DispId(0x21)]
         VisibilityCauseType VisibilityCause { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x21), TypeLibFunc(20)] get; }
         [DispId(0x22)]
-        bool HasOtherClients { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(0x22)] get; }
+        bool HasOtherClients { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(0x22)] get; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x23), DebuggerHidden]
         bool SoundEffectsOn { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x23), DebuggerHidden, TypeLibFunc(0x440)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DispId(0x23), DebuggerHidden] [param: In] set; }
         [DispId(0x24)]
-        string ExtraData { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(0x24)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string ExtraData { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(0x24)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
         bool ShowPopupMenu([In] short X, [In] short Y);
         [DispId(0x26)]
@@ -144,10 +144,10 @@ namespace DoubleAgent.Control.Native
         [DebuggerBrowsable(DebuggerBrowsableState.Never), DispId(0x37), DebuggerHidden]
         int SRStatus { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x440), DebuggerHidden, DispId(0x37)] get; }
         /// <summary>
-        /// TypeLibFunc 4 (FBindable) only, with no display-bind flag.
+        /// TypeLibFunc FBindable only, with no display-bind flag.
         /// </summary>
         [DispId(60)]
-        int Style { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(60)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(4), DispId(60)] [param: In] set; }
+        int Style { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(60)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(60)] [param: In] set; }
         [DispId(0x3d)]
         bool HasIcon { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(20), DispId(0x3d)] get; }
         /// <summary>

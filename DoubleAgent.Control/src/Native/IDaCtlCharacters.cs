@@ -29,9 +29,9 @@ namespace DoubleAgent.Control.Native
         }
 
         /// <summary>
-        /// TypeLibFunc 64 hides this member. It returns the same character as the default indexer.
+        /// FHidden hides this member. It returns the same character as the default indexer.
         /// </summary>
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -81,7 +81,7 @@ namespace DoubleAgent.Control.Native
             get;
         }
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

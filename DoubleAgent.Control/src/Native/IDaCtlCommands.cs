@@ -30,7 +30,7 @@ namespace DoubleAgent.Control.Native
 		/// default member.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40), DispId(15)]
+		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(15)]
 		ICommand Command([In, MarshalAs(UnmanagedType.BStr)] string Name);
 
 		[DispId(2)]

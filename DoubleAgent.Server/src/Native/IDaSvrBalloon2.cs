@@ -11,56 +11,56 @@ namespace DoubleAgent.Server.Native {
 	[ComImport, Guid ("1147E526-A208-11DE-ABF2-002421116FB2"), TypeLibType (0x10c0)]
 	public interface IDaSvrBalloon2 : IDaSvrBalloon {
 		/// <summary>
-		/// TypeLibFunc 0x40 marks these Get/Set methods as hidden, so they stay callable through
+		/// FHidden marks these Get/Set methods as hidden, so they stay callable through
 		/// the vtable but are kept out of browsers in favour of the properties below.
 		/// </summary>
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020000), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020000), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void GetEnabled (out int Enabled);
-		[DispId (0x60020001), TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall)]
+		[DispId (0x60020001), TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetNumLines (out int Lines);
-		[TypeLibFunc (0x40), DispId (0x60020002), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x60020002), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetNumCharsPerLine (out int CharsPerLine);
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020003), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020003), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void GetFontName ([MarshalAs (UnmanagedType.BStr)] out string FontName);
-		[TypeLibFunc (0x40), DispId (0x60020004), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x60020004), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetFontSize (out int FontSize);
-		[DispId (0x60020005), TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall)]
+		[DispId (0x60020005), TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetFontBold (out int FontBold);
-		[DispId (0x60020006), MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (0x40)]
+		[DispId (0x60020006), MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void GetFontItalic (out int FontItalic);
-		[DispId (0x60020007), TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall)]
+		[DispId (0x60020007), TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetFontStrikethru (out int FontStrikethru);
-		[TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020008)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020008)]
 		void GetFontUnderline (out int FontUnderline);
-		[TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020009)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020009)]
 		void GetForeColor (out int ForeColor);
-		[TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000a)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000a)]
 		void GetBackColor (out int BackColor);
-		[TypeLibFunc (0x40), DispId (0x6002000b), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x6002000b), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetBorderColor (out int BorderColor);
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000c), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000c), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void SetVisible ([In] int Visible);
-		[TypeLibFunc (0x40), DispId (0x6002000d), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x6002000d), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetVisible (out int Visible);
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000e), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000e), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void SetFontName ([In, MarshalAs (UnmanagedType.BStr)] string FontName);
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000f), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x6002000f), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void SetFontSize ([In] int FontSize);
-		[DispId (0x60020010), TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall)]
+		[DispId (0x60020010), TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall)]
 		void SetFontCharSet ([In] short FontCharSet);
-		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020011), TypeLibFunc (0x40)]
+		[MethodImpl (MethodImplOptions.InternalCall), DispId (0x60020011), TypeLibFunc (TypeLibFuncFlags.FHidden)]
 		void GetFontCharSet (out short FontCharSet);
 		/// <summary>
 		/// Dispatch ids jump from 0x6002 to 0x6003 here, so these four members belong to a separate
 		/// group from the ones above.
 		/// </summary>
-		[TypeLibFunc (0x40), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60030000)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), MethodImpl (MethodImplOptions.InternalCall), DispId (0x60030000)]
 		void SetStyle ([In] int Style);
-		[TypeLibFunc (0x40), DispId (0x60030001), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x60030001), MethodImpl (MethodImplOptions.InternalCall)]
 		void GetStyle (out int Style);
-		[TypeLibFunc (0x40), DispId (0x60030002), MethodImpl (MethodImplOptions.InternalCall)]
+		[TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x60030002), MethodImpl (MethodImplOptions.InternalCall)]
 		void SetNumLines ([In] int Lines);
-		[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (0x40), DispId (0x60030003)]
+		[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (TypeLibFuncFlags.FHidden), DispId (0x60030003)]
 		void SetNumCharsPerLine ([In] int CharsPerLine);
 
 		/// <summary>
@@ -76,9 +76,9 @@ namespace DoubleAgent.Server.Native {
 		}
 		[DispId (2)]
 		int Style {
-			[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (0x4), DispId (2)]
+			[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (TypeLibFuncFlags.FBindable), DispId (2)]
 			get;
-			[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (0x4), DispId (2)]
+			[MethodImpl (MethodImplOptions.InternalCall), TypeLibFunc (TypeLibFuncFlags.FBindable), DispId (2)]
 			[param: In]
 			set;
 		}

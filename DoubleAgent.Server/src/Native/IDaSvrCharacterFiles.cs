@@ -60,11 +60,11 @@ namespace DoubleAgent.Server.Native
         int Filter
         {
             [System.Runtime.InteropServices.DispIdAttribute(1610743811)]
-            [System.Runtime.InteropServices.TypeLibFuncAttribute(4)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable)]
             get;
 
             [System.Runtime.InteropServices.DispIdAttribute(1610743811)]
-            [System.Runtime.InteropServices.TypeLibFuncAttribute(4)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FBindable)]
             [param: System.Runtime.InteropServices.InAttribute()]
             set;
         }

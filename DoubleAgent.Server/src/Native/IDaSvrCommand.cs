@@ -12,7 +12,7 @@ namespace DoubleAgent.Server.Native
     public interface IDaSvrCommand
     {
         [System.Runtime.InteropServices.DispIdAttribute(1610743808)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetCaption([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Caption);
 
         /// <summary>
@@ -20,15 +20,15 @@ namespace DoubleAgent.Server.Native
         /// failing HRESULT surfaces as an exception and leaves the out value unset.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610743809)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetCaption([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string Caption);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743810)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetVoice([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Voice);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743811)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetVoice([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string Voice);
 
         /// <summary>
@@ -36,19 +36,19 @@ namespace DoubleAgent.Server.Native
         /// any nonzero value reads as true on the server side.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610743812)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetEnabled([System.Runtime.InteropServices.InAttribute()] int Enabled);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743813)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetEnabled([System.Runtime.InteropServices.OutAttribute()] out int Enabled);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743814)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetVisible([System.Runtime.InteropServices.InAttribute()] int Visible);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743815)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetVisible([System.Runtime.InteropServices.OutAttribute()] out int Visible);
 
         /// <summary>
@@ -56,19 +56,19 @@ namespace DoubleAgent.Server.Native
         /// recognition confidence falls below the threshold.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610743816)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetConfidenceThreshold([System.Runtime.InteropServices.InAttribute()] int Threshold);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743817)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetConfidenceThreshold([System.Runtime.InteropServices.OutAttribute()] out int Threshold);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743818)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetConfidenceText([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string TipText);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743819)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetConfidenceText([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string TipText);
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace DoubleAgent.Server.Native
         /// matches a command back to callbacks.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610743820)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetID([System.Runtime.InteropServices.OutAttribute()] out int CommandID);
 
         /// <summary>
@@ -98,11 +98,11 @@ namespace DoubleAgent.Server.Native
         /// vtable and has to stay there.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610809346)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void SetVoiceCaption([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string VoiceCaption);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610809347)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void GetVoiceCaption([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string VoiceCaption);
     }
 }

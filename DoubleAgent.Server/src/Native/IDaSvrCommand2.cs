@@ -17,55 +17,55 @@ namespace DoubleAgent.Server.Native
         /// callers reach the same server methods through either interface.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610743808)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetCaption([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Caption);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743809)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetCaption([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string Caption);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743810)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetVoice([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Voice);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743811)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetVoice([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string Voice);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743812)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetEnabled([System.Runtime.InteropServices.InAttribute()] int Enabled);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743813)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetEnabled([System.Runtime.InteropServices.OutAttribute()] out int Enabled);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743814)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetVisible([System.Runtime.InteropServices.InAttribute()] int Visible);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743815)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetVisible([System.Runtime.InteropServices.OutAttribute()] out int Visible);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743816)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetConfidenceThreshold([System.Runtime.InteropServices.InAttribute()] int Threshold);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743817)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetConfidenceThreshold([System.Runtime.InteropServices.OutAttribute()] out int Threshold);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743818)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetConfidenceText([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string TipText);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743819)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetConfidenceText([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string TipText);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610743820)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetID([System.Runtime.InteropServices.OutAttribute()] out int CommandID);
 
         [System.Diagnostics.DebuggerHiddenAttribute()]
@@ -79,11 +79,11 @@ namespace DoubleAgent.Server.Native
         new void GetHelpContextID([System.Runtime.InteropServices.OutAttribute()] out int ContextID);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610809346)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void SetVoiceCaption([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string VoiceCaption);
 
         [System.Runtime.InteropServices.DispIdAttribute(1610809347)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         new void GetVoiceCaption([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.OutAttribute()] out string VoiceCaption);
 
         /// <summary>
